@@ -17,5 +17,6 @@ check() { # user, query, then the fields the page must hold as name=value
 check C1 "ISIN=INE002A01018&MktSeg=1&Tkn=2885&AssTkn=11&SCRIP=RELIANCE" MemberId=M1 GroupId=G1 ClientId=C1 Token=$token ISIN=INE002A01018 MA=NSE,BSE MktSeg=1 Tkn=2885 AssTkn=11 SCRIP=RELIANCE
 check C1 "ISIN=INE002&AssTkn=0" ISIN= AssTkn=
 check C2 "" GroupId=G2 ClientId=C2 MA=MCX Token= ISIN= SCRIP=
+check C1 "MktSeg=1&Tkn=26000" ISIN= MktSeg=1 Tkn=26000 MA=NSE,BSE
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

@@ -45,7 +45,7 @@ public partial class Trading_NewsInfo : FT.BasePageUI
             if (Request.QueryString.Count > 0)
             {
                 queryString = Request.QueryString;
-                strISIN = queryString["ISIN"];
+                strISIN = queryString["ISIN"] ?? "";
                 strMktSeg = Convert.ToString(queryString["MktSeg"]);
                 strTkn = Convert.ToString(queryString["Tkn"]);
                 strAssTkn = Convert.ToString(queryString["AssTkn"]);
@@ -59,8 +59,7 @@ public partial class Trading_NewsInfo : FT.BasePageUI
             // with a blank token.
             Token.Value = GetToken(UserSession.UserId, UserSession.UserInfo.OCProfileDBConString, UserSession.OCToken);
 
-            // strISIN is null when the query string has entries but no ISIN key, so Length throws
-            // here and the catch skips every later field. Values under 10 characters are cleared
+            // A missing ISIN is taken as empty. Values under 10 characters are cleared
             // rather than passed on.
             if (strISIN.Length < 10) strISIN = "";
             ISIN.Value = strISIN;
