@@ -1,4 +1,4 @@
-test: build db
+test:
 	bash test.sh
 
 build:

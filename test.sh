@@ -2,10 +2,9 @@
 # Signs users in, opens NewsInfo.aspx through nginx and checks its hidden fields.
 setsid make -s start >/tmp/newsinfo.log 2>&1 &
 trap "kill -- -$!" EXIT
-url=http://localhost:8085
-PGPASSWORD=oc psql -qh localhost -U oc oc -c "delete from OCSession; insert into OCSession values ('C1', 'T1', 'S-$RANDOM')"
-token=$(PGPASSWORD=oc psql -qtAh localhost -U oc oc -c "select SessionId from OCSession")
+url=http://localhost:8085 token=S-$RANDOM
 for i in $(seq 60); do curl -sf $url/NewsInfo.aspx >/dev/null && break; sleep 1; done
+PGPASSWORD=oc psql -qh localhost -U oc oc -c "delete from OCSession; insert into OCSession values ('C1', 'T1', '$token')"
 curl -s -c /tmp/C1 "$url/SignIn.axd?UserId=C1&GroupId=G1&OCToken=T1&ExchangeAllowedVal=NSE,BSE"
 curl -s -c /tmp/C2 "$url/SignIn.axd?UserId=C2&GroupId=G2&OCToken=T2&ExchangeAllowedVal=MCX"
 pass=0 fail=0
