@@ -3,7 +3,7 @@ test:
 
 build:
 	mkdir -p src/bin
-	mcs -t:library -out:src/bin/NewsInfo.dll -r:System.Web -r:System.Data -r:System.Configuration src/*.cs stubs/*.cs
+	mcs -d:TRACE -t:library -out:src/bin/NewsInfo.dll -r:System.Web -r:System.Data -r:System.Configuration src/*.cs stubs/*.cs
 
 db:
 	service postgresql start
@@ -11,4 +11,4 @@ db:
 	PGPASSWORD=oc psql -qh localhost -U oc oc -f sql/schema.sql
 
 start: build db
-	nginx -c $(CURDIR)/nginx.conf & fastcgi-mono-server4 --applications=/:src --socket=tcp:127.0.0.1:9085
+	nginx -c $(CURDIR)/nginx.conf & MONO_TRACE_LISTENER=Console.Error fastcgi-mono-server4 --applications=/:src --socket=tcp:127.0.0.1:9085

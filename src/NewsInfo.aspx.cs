@@ -105,8 +105,9 @@ public partial class Trading_NewsInfo : FT.BasePageUI
 
             return strToken;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            System.Diagnostics.Trace.TraceError(ex.ToString());
             return string.Empty;
         }
     }
