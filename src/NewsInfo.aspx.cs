@@ -91,19 +91,15 @@ public partial class Trading_NewsInfo : FT.BasePageUI
 
     private string GetToken(string strUserId,string strOCConstring,string strOCToken)
     {
-        string strToken = string.Empty;
-
         try
         {
             Database database = DatabaseFactory.CreateDatabase(strOCConstring, true);
 
             // The procedure's second argument is always passed as an empty string. A DBNull result
             // would make this cast throw, which also ends in an empty token.
-            strToken = (string)database.ExecuteScalar("stp_GetSessionId", strUserId
+            return (string)database.ExecuteScalar("stp_GetSessionId", strUserId
                                                                     , string.Empty
                                                                     , strOCToken);
-
-            return strToken;
         }
         catch (Exception ex)
         {
